@@ -44,11 +44,16 @@ namespace EVDARIA.Meterbox.Community
                 new CommunityClass().getShowMssageBox(TempLangString.AppName, TempLangString.string_export_error, CommunityClass.getMainWindow());
                 return;
             }
-            // An empty or null table leaves without writing a file, after an Excel instance has
-            // already been started.
-            if (dt == null || dt.Rows.Count == 0) return;
+            // An empty or null table leaves without writing a file, and the Excel instance already
+            // started is quit and released.
+            if (dt == null || dt.Rows.Count == 0)
+            {
+                m_objExcel.Quit();
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_objExcel);
+                return;
+            }
 
-            Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            Microsoft.Office.Interop.Excel.Application xlApp = m_objExcel;
             if (xlApp == null)
             {
                 return;
@@ -56,8 +61,8 @@ namespace EVDARIA.Meterbox.Community
 
 
             System.Globalization.CultureInfo CurrentCI = System.Threading.Thread.CurrentThread.CurrentCulture;
-            // The thread culture is switched to en-US for the Interop calls and is not restored in
-            // this method.
+            // The thread culture is switched to en-US for the Interop calls and is restored after
+            // the save.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
             //add a new workbook
 
@@ -110,6 +115,10 @@ namespace EVDARIA.Meterbox.Community
             worksheet.Cells.EntireRow.AutoFit();//自动调整行高
             worksheet.SaveAs(fileName, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value,
                 Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+            System.Threading.Thread.CurrentThread.CurrentCulture = CurrentCI;
+            // The shown workbook stays open for the user; releasing it lets Excel end when the user
+            // closes it.
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
         }
 
         /// <summary>

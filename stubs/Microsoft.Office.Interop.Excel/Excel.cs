@@ -15,6 +15,10 @@ namespace Microsoft.Office.Interop.Excel
         public Workbooks Workbooks { get; } = new Workbooks();
         public bool DisplayAlerts { get; set; }
         public bool Visible { get; set; }
+
+        public void Quit()
+        {
+        }
     }
 
     public class ApplicationClass : Application
