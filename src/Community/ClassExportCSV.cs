@@ -38,8 +38,8 @@ namespace EVDARIA.Meterbox.Community
         /// </summary>
         private static void exportExcel(System.Data.DataTable dt, string fileName, List<string> headlist)
         {
-            Microsoft.Office.Interop.Excel.ApplicationClass m_objExcel = new Microsoft.Office.Interop.Excel.ApplicationClass();
-            if (m_objExcel == null)
+            Microsoft.Office.Interop.Excel.ApplicationClass xlApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            if (xlApp == null)
             {
                 new CommunityClass().getShowMssageBox(TempLangString.AppName, TempLangString.string_export_error, CommunityClass.getMainWindow());
                 return;
@@ -48,14 +48,8 @@ namespace EVDARIA.Meterbox.Community
             // started is quit and released.
             if (dt == null || dt.Rows.Count == 0)
             {
-                m_objExcel.Quit();
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_objExcel);
-                return;
-            }
-
-            Microsoft.Office.Interop.Excel.Application xlApp = m_objExcel;
-            if (xlApp == null)
-            {
+                xlApp.Quit();
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
                 return;
             }
 
