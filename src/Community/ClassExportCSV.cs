@@ -81,7 +81,7 @@ namespace EVDARIA.Meterbox.Community
             for (int i = 0; i < dt.Columns.Count; i++)
             {
                 // Column names go in row 11, directly under the last header label in row 10.
-                worksheet.Cells[11, i + 1] = (object)dt.Columns[i].ColumnName;
+                worksheet.Cells[11, i + 1] = dt.Columns[i].ColumnName;
                 range = (Microsoft.Office.Interop.Excel.Range)worksheet.Cells[11, i + 1];
                 range.Interior.ColorIndex = 15;
                 range.Font.Bold = true;
